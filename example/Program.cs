@@ -21,9 +21,9 @@ public static class Program {
 		offsets.renderers = new[] { wave.AddComponent<Renderer>(), new GameObject().AddComponent<Renderer>() };
 		MonoBehaviour[] scripts = { wave.AddComponent<Sinus>(), wave.AddComponent<Limiter>(), pitches, shift, offsets };
 		var data = new float[8];
-		foreach (MonoBehaviour s in scripts) Send(s, "Start");
-		foreach (MonoBehaviour s in scripts) Send(s, "Update");
-		foreach (MonoBehaviour s in scripts) Send(s, "OnAudioFilterRead", data, 2);
+		foreach (var s in scripts) Send(s, "Start");
+		foreach (var s in scripts) Send(s, "Update");
+		foreach (var s in scripts) Send(s, "OnAudioFilterRead", data, 2);
 		Console.WriteLine("samples: " + string.Join(" ", data));
 		Console.WriteLine($"note {shift.note}: pitch {audio.pitch}, volume {audio.volume}");
 		foreach (Renderer r in offsets.renderers) Console.WriteLine($"offset {r.material.mainTextureOffset.x}, {r.material.mainTextureOffset.y}");

@@ -20,7 +20,7 @@ public class Sinus : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		frequency = 440 * System.Math.Pow(2, note/12) * frequency_multiplier + frequency_offset;
-
+		sampling_frequency = AudioSettings.outputSampleRate;
 	}
 
 
@@ -37,7 +37,7 @@ public class Sinus : MonoBehaviour {
 			if (channels == 2) data[i + 1] = data[i];
 
 			if(phase > System.Math.PI * 2) {
-				phase = 0.0;
+				phase -= System.Math.PI * 2;
 			}
 		}
 

@@ -26,6 +26,8 @@ namespace UnityEngine {
 		public float volume = 1, pitch = 1;
 	}
 
+	public static class AudioSettings { public static int outputSampleRate = 44100; }
+
 	public class Renderer : Component {
 		public Material material { get; } = new();
 	}

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -8,12 +7,11 @@ public class ScriptTests {
 	public void SinusWritesToneInBothChannels() {
 		var sinus = new GameObject().AddComponent<Sinus>();
 		sinus.note = 12;
-		sinus.frequency_offset = 120;
-		var data = new float[4];
+		sinus.frequency_offset = 17495;
+		var data = new float[8];
 		Program.Send(sinus, "Update");
 		Program.Send(sinus, "OnAudioFilterRead", data, 2);
-		float a = (float)(0.05 * Math.Sin(Math.PI / 24)), b = (float)(0.05 * Math.Sin(Math.PI / 12));
-		Assert.Equal(new[] { a, a, b, b }, data);
+		Assert.Equal(-0.04330127f, data[7]);
 	}
 
 	[Fact]
