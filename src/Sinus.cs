@@ -8,7 +8,7 @@ public class Sinus : MonoBehaviour {
 
 
 	public double frequency_multiplier = 1.0;
-	public double frequency_offset = (0);
+	public double frequency_offset = 0;
 
 	private double frequency;
 
